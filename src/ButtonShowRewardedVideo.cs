@@ -1,0 +1,21 @@
+using AppAdvisory.Ads;
+using UnityEngine;
+
+public class ButtonShowRewardedVideo : ButtonBase
+{
+    private static System.Action<bool> fx;
+
+    private void Start()
+    {
+        SetText("Show Rewarded Video");
+    }
+
+    public override void OnClicked()
+    {
+        // The callback flag reports whether the reward was earned; it is only logged.
+        AdsManager.instance.ShowRewardedVideo((obj) =>
+        {
+            print("rewarded video success ? ===> " + obj);
+        });
+    }
+}
