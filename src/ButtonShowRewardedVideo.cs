@@ -3,8 +3,6 @@ using UnityEngine;
 
 public class ButtonShowRewardedVideo : ButtonBase
 {
-    private static System.Action<bool> fx;
-
     private void Start()
     {
         SetText("Show Rewarded Video");
