@@ -11,9 +11,9 @@ public class ButtonShowRewardedVideo : ButtonBase
     public override void OnClicked()
     {
         // The callback flag reports whether the reward was earned; it is only logged.
-        AdsManager.instance.ShowRewardedVideo((obj) =>
+        AdsManager.instance.ShowRewardedVideo((success) =>
         {
-            print("rewarded video success ? ===> " + obj);
+            print("rewarded video success ? ===> " + success);
         });
     }
 }
