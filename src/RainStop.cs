@@ -13,11 +13,11 @@ public class RainStop : MonoBehaviour
 
     IEnumerator _Stop ()
     {
-        ParticleSystem.MainModule pe = _particle.main;
-        while (pe.maxParticles > 0)
+        ParticleSystem.MainModule main = _particle.main;
+        while (main.maxParticles > 0)
         {
             // Drops the cap by five each frame: a cap of 500 empties in 100 frames.
-            pe.maxParticles -= 5;
+            main.maxParticles -= 5;
             yield return 0;
         }
         _particle.gameObject.SetActive(false);
