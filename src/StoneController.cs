@@ -62,8 +62,7 @@ public class StoneController : MonoBehaviour
     void Check ()
     {
         // Global boolean 10 must be true before any answer counts.
-        bool check = GlobalVariables.GetBooleanValue(10, true);
-        if (check == false)
+        if (GlobalVariables.GetBooleanValue(10, true) == false)
         {
             return;
         }
