@@ -10,16 +10,16 @@ public class TreasureNumController : MonoBehaviour
     public List<SpriteRenderer> _renderer;
     public void Tap(int n)
     {
-        int p = _nums[n];
+        int value = _nums[n];
         
-        p++;
+        value++;
         // Dials hold 0 to 8, so _sprites needs nine entries.
-        if(p > 8)
+        if(value > 8)
         {
-            p = 0;
+            value = 0;
         }
-        _nums[n] = p;
-        _renderer[n].sprite = _sprites[p];
+        _nums[n] = value;
+        _renderer[n].sprite = _sprites[value];
         Check();
     }
 
