@@ -1,4 +1,4 @@
-// Plays the engine's part: builds the scene and sends each job its event.
+// Plays the engine's part: builds the scene and sends each script its event.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 
 // One class, so tests that share global booleans and the console run in turn.
-public class JobTests
+public class ScriptTests
 {
     static string Output(Action act)
     {
